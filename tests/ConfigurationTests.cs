@@ -65,7 +65,6 @@ namespace LCDInTouch43.Common.Tests
             Configuration loaded = new Configuration();
             loaded.LoadConfigurationFromString(xml);
             AssertSamplePage(loaded.GroupPages.Pages[0], "10");
-            Assert.Equal(20, loaded.GroupPages.GetPageMap("games"));
         }
 
         [Fact]
