@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using LCDInTouch43.Common;
 
 namespace LCDInTouch43.Common.Example
 {
