@@ -31,14 +31,14 @@ namespace LCDInTouch43.Common
         {
 
             get { return _topWayVaribleAnimation; }
-            set { SetField(ref _topWayVaribleAnimation, value, "TopWayVariableAnimation"); }
+            set { SetField(ref _topWayVaribleAnimation, value, "TopWayVaribleAnimation"); }
         }
          
         public String TopWayVaribleEnabled
         {
 
             get { return _topWayVaribleEnabled; }
-            set { SetField(ref _topWayVaribleEnabled, value, "TopWayVariableEnabled"); }
+            set { SetField(ref _topWayVaribleEnabled, value, "TopWayVaribleEnabled"); }
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace LCDInTouch43.Common
                 return m_group_pages;
             }
 
-            set { SetField(ref m_group_pages, value, "Configuration"); }
+            set { SetField(ref m_group_pages, value, "GroupPages"); }
         }
 
 

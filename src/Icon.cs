@@ -25,14 +25,14 @@ namespace LCDInTouch43.Common
         {
 
             get { return _topWayVaribleIcon; }
-            set { SetField(ref _topWayVaribleIcon, value, "TopWayVariableIcon"); }
+            set { SetField(ref _topWayVaribleIcon, value, "TopWayVaribleIcon"); }
         }
 
         public String TopWayVaribleEnabled
         {
 
             get { return _topWayVaribleEnabled; }
-            set { SetField(ref _topWayVaribleEnabled, value, "TopWayVariableEnabled"); }
+            set { SetField(ref _topWayVaribleEnabled, value, "TopWayVaribleEnabled"); }
         }
     }
 

@@ -95,12 +95,15 @@ namespace LCDInTouch43.Common
 
             if (arrBitmaps != null && arrBitmaps.Length == 1)
             {
-                arrBitmaps[0].Save(file.Replace(".bin", ".bmp"), ImageFormat.Bmp);
+                arrBitmaps[0].Save(Path.ChangeExtension(file, ".bmp"), ImageFormat.Bmp);
 
                 //Borramos el archivo...
                 System.IO.File.Delete(file);
             }
 
+            if (arrBitmaps != null)
+                foreach (Bitmap BMP in arrBitmaps)
+                    BMP.Dispose();
         }
 
         /// <summary>

@@ -71,7 +71,7 @@ namespace LCDInTouch43.Common
                             {
                                 nread = reader.Read(readbuff, 0, readbuff.Length);
                                 hasher.TransformBlock(readbuff, 0, nread, outbuff, 0);
-                            } while (nread >= readbuff.Length);
+                            } while (nread > 0);
                         }
                     }
                 }

@@ -61,6 +61,12 @@ namespace LCDInTouch43.Common.Tests
                 Assert.Equal(new Size(2, 1), bitmap.Size);
             }
 
+            String upper = PathOf("UPPER.BIN");
+            ImageBuilder.CreateBINFile(upper, new[] { RedAndWhite() });
+            ImageBuilder.CreateBMPFile(upper);
+            Assert.False(File.Exists(upper));
+            Assert.True(File.Exists(PathOf("UPPER.bmp")));
+
             String pair = PathOf("pair.bin");
             ImageBuilder.CreateBINFile(pair, new[] { RedAndWhite(), RedAndWhite() });
             ImageBuilder.CreateBMPFile(pair);
