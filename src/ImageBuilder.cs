@@ -82,7 +82,7 @@ namespace LCDInTouch43.Common
             G = (byte)(64 * ((float)C.G / 256));
             B = (byte)(32 * ((float)C.B / 256));
 
-            return (ushort)(0 + R + (G << 5) + (B << 5 << 6));
+            return (ushort)(R + (G << 5) + (B << 11));
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace LCDInTouch43.Common
             float G = (color >> 5) & 63;
 
             //GET BLUE
-            float B = (color >> 6 >> 5) & 31;
+            float B = (color >> 11) & 31;
 
 
             float RET_R = ((R / 32) * 256);
