@@ -52,10 +52,10 @@ namespace LCDInTouch43.Common
 
         private static  void WriteNumber(BinaryWriter writer, ushort number)
         {
-            byte firts = (byte)(number / 256);
+            byte first = (byte)(number / 256);
             byte second  = (byte)(number % 256);
             
-            writer.Write(firts);
+            writer.Write(first);
             writer.Write(second);
         }
 
@@ -64,11 +64,11 @@ namespace LCDInTouch43.Common
         /// </summary>
         private static void WriteColor(BinaryWriter writer, ushort color16)
         {
-            byte firts = (byte)(color16 / 256);
+            byte first = (byte)(color16 / 256);
             byte second = (byte)(color16 % 256);
 
             writer.Write(second);
-            writer.Write(firts);
+            writer.Write(first);
         }
 
         /// <summary>
@@ -150,10 +150,10 @@ namespace LCDInTouch43.Common
  
         private static Int32 ReadNumber(BinaryReader reader)
         {  
-            short firts = reader.ReadByte();
+            short first = reader.ReadByte();
             Int32 second = reader.ReadByte();
 
-            return (firts * 256) + second;
+            return (first * 256) + second;
         }
 
         private static Int32 ReadColor(BinaryReader reader)
