@@ -111,7 +111,6 @@ namespace LCDInTouch43.Common
         {
             try
             {
-                SHA1 hasher = SHA1.Create();
                 var dirInfo = new DirectoryInfo(SourceFolder);
 
                 foreach (var File in dirInfo.GetFiles("*", SearchOption.AllDirectories))
